@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+
+namespace CSharpProject.Models
+{
+    public class HomeRepository : IHomeRepository
+    {
+        DataEntities3 ed = new DataEntities3();
+
+
+
+        public void CreateProfile(UserProfile user)
+        {
+            ed.UserProfiles.Add(user);
+            ed.SaveChanges();
+        }
+
+        public List<Article> TopRatedArticles()
+        {
+            var raw = from c in ed.Articles
+                      from d in ed.Ratings
+                      orderby d.Rating1 descending
+                      where c.Id == d.ArticleID
+                      select c;
+            List<Article> article = raw.Distinct().Take(4).ToList();
+            return article;
+        }
+
+        public List<Question> SeeQuestions()
+        {
+            return ed.Questions.ToList();
+        }
+
+        public Question DisplayQuestions(string tag)
+        {
+            var se = ed.Questions.Where(a => a.Tags == tag).First();
+            return se;
+        }
+
+        public List<Answer> GetAnswers(int QuestionNo)
+        {
+            return ed.Answers.Where(a => a.QuestionNo == QuestionNo).ToList();
+        }
+
+        public Article GetArticleContent(int id)
+        {
+            var article = ed.Articles.First(m => m.Id == id);
+            return article;
+        }
+
+        public Question GetQuestionById(int id)
+        {
+            var se = ed.Questions.Where(a => a.Id == id).First();
+            return se;
+        }
+
+        public List<Article> SeacrhArticle(string searchCriteria)
+        {
+            return ed.Articles.Where(a => a.Tags.Contains(searchCriteria) || a.Title_.Contains(searchCriteria)).ToList();
+        }
+
+        public List<UserProfile> GetUsers(string username)
+        {
+            var query = ed.UserProfiles.Where(x => x.UserName == username);
+            return query.ToList();
+        }
+    }
+}
