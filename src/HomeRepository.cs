@@ -24,7 +24,7 @@ namespace CSharpProject.Models
                       orderby d.Rating1 descending
                       where c.Id == d.ArticleID
                       select c;
-            List<Article> article = raw.Distinct().Take(4).ToList();
+            List<Article> article = raw.AsEnumerable().Distinct().Take(4).ToList();
             return article;
         }
 

@@ -96,8 +96,9 @@ public class RepositoryTests
             client.SubmitRating(new Rating { Rating1 = i, ArticleID = id });
             client.SubmitRating(new Rating { Rating1 = i - 1, ArticleID = id });
         }
-        Assert.Equal(4, client.TopRatedArticles().Count);
-        Assert.Equal(4, home.TopRatedArticles().Count);
+        var top = new[] { "A5", "A4", "A3", "A2" };
+        Assert.Equal(top, client.TopRatedArticles().Select(a => a.Title_));
+        Assert.Equal(top, home.TopRatedArticles().Select(a => a.Title_));
         Assert.Equal(3, home.SeacrhArticle("t1").Count);
         var found = client.SeacrhArticle("A4").Single().Id;
         Assert.Equal("text4", client.GetArticleContent(found).Content);
