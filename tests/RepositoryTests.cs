@@ -9,6 +9,7 @@ public class RepositoryTests
 {
     HomeRepository home = new HomeRepository();
     ClientRepository client = new ClientRepository();
+    AdminRepository admin = new AdminRepository();
 
     public RepositoryTests()
     {
@@ -42,7 +43,7 @@ public class RepositoryTests
     {
         var e = Assert.Throws<DbEntityValidationException>(() => SignUp(name, password, confirm));
         Assert.Equal(message, e.EntityValidationErrors.Single().ValidationErrors.Single().ErrorMessage);
-        Assert.Empty(home.GetUsers(name));
+        Assert.Empty(admin.getAllUsers());
     }
 
     [Fact]
@@ -89,10 +90,8 @@ public class RepositoryTests
     {
         for (int i = 0; i < 6; i++)
         {
-            var ed = new DataEntities3();
-            ed.Articles.Add(new Article { Title_ = "A" + i, Tags = "t" + i % 2, Content = "text" + i });
-            ed.SaveChanges();
-            int id = ed.Articles.Max(a => a.Id);
+            admin.SaveArticle(new Article { Title_ = "A" + i, Tags = "t" + i % 2, Content = "text" + i });
+            int id = admin.GetArticles().Last().Id;
             client.SubmitRating(new Rating { Rating1 = i, ArticleID = id });
             client.SubmitRating(new Rating { Rating1 = i - 1, ArticleID = id });
         }
@@ -103,5 +102,45 @@ public class RepositoryTests
         var found = client.SeacrhArticle("A4").Single().Id;
         Assert.Equal("text4", client.GetArticleContent(found).Content);
         Assert.Equal("text4", home.GetArticleContent(found).Content);
+    }
+
+    [Fact]
+    public void AdminEditsAndDeletesRatedArticle()
+    {
+        admin.SaveArticle(new Article { Title_ = "Old" });
+        var id = admin.GetArticles().Single().Id;
+        client.SubmitRating(new Rating { Rating1 = 5, ArticleID = id });
+        admin.EditArticle(new Article { Id = id, Title_ = "New" });
+        Assert.Equal("New", new AdminRepository().GetArticleById(id).Title_);
+        admin.DeleteArticle(id);
+        Assert.Empty(admin.GetArticles());
+        Assert.Empty(home.TopRatedArticles());
+    }
+
+    [Fact]
+    public void AdminDeletesQuestionWithAnswersAndAnswer()
+    {
+        var u = SignUp("ann");
+        var q = Ask(u, "c#");
+        Reply(u, q);
+        var a = Reply(u, Ask(u, "sql"));
+        Assert.Equal(2, admin.GetAllQuestions().Count);
+        Assert.Single(admin.GetAllAnswers(admin.getQuestionById(q.Id).Id));
+        admin.DeleteQuestion(q.Id);
+        admin.DeleteAnswer(a.Id);
+        Assert.Single(home.SeeQuestions());
+        Assert.Empty(client.getUserAnswers(u.Id));
+    }
+
+    [Fact]
+    public void AdminDeletesUserWhoHasPosted()
+    {
+        var u = SignUp("ann");
+        var q = Ask(u, "c#");
+        Reply(u, q);
+        admin.DeleteUser(u.Id);
+        Assert.Empty(admin.getAllUsers());
+        Assert.Null(home.SeeQuestions().Single().UserId);
+        Assert.Null(home.GetAnswers(q.Id).Single().UserId);
     }
 }
