@@ -22,8 +22,7 @@ namespace CSharpProject.Models
                       orderby d.Rating1 descending
                       where c.Id == d.ArticleID
                       select c;
-            List<Article> article = raw.AsEnumerable().Distinct().Take(4).ToList();
-            return article;
+            return raw.AsEnumerable().Distinct().Take(4).ToList();
         }
 
         public bool AuthenticateUser(string username, string password)
@@ -41,14 +40,12 @@ namespace CSharpProject.Models
 
         public UserProfile getUser(string username, string password)
         {
-            var promotion = ed.UserProfiles.Where(x => x.Email == username && x.Password == password).First();
-            return promotion;
+            return ed.UserProfiles.Where(x => x.Email == username && x.Password == password).First();
         }
 
         public UserProfile ViewProfileById(int id)
         {
-            var article = ed.UserProfiles.First(m => m.Id == id);
-            return article;
+            return ed.UserProfiles.First(m => m.Id == id);
         }
 
         public List<Question> getAllQuestions()
@@ -58,8 +55,7 @@ namespace CSharpProject.Models
 
         public Question getQuestionById(int id)
         {
-            var se = ed.Questions.Where(a => a.Id == id).First();
-            return se;
+            return ed.Questions.Where(a => a.Id == id).First();
         }
 
         public void PostAnswer(Answer ans)
@@ -80,8 +76,7 @@ namespace CSharpProject.Models
 
         public Article GetArticleContent(int id)
         {
-            var article = ed.Articles.First(m => m.Id == id);
-            return article;
+            return ed.Articles.First(m => m.Id == id);
         }
 
         public void SubmitRating(Rating rate)
@@ -92,8 +87,7 @@ namespace CSharpProject.Models
 
         public Answer getAnswerById(int id)
         {
-            var se = ed.Answers.Where(a => a.Id == id).First();
-            return se;
+            return ed.Answers.Where(a => a.Id == id).First();
         }
 
         public List<Answer> getUserAnswers(int id)

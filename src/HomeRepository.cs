@@ -24,8 +24,7 @@ namespace CSharpProject.Models
                       orderby d.Rating1 descending
                       where c.Id == d.ArticleID
                       select c;
-            List<Article> article = raw.AsEnumerable().Distinct().Take(4).ToList();
-            return article;
+            return raw.AsEnumerable().Distinct().Take(4).ToList();
         }
 
         public List<Question> SeeQuestions()
@@ -35,8 +34,7 @@ namespace CSharpProject.Models
 
         public Question DisplayQuestions(string tag)
         {
-            var se = ed.Questions.Where(a => a.Tags == tag).First();
-            return se;
+            return ed.Questions.Where(a => a.Tags == tag).First();
         }
 
         public List<Answer> GetAnswers(int QuestionNo)
@@ -46,14 +44,12 @@ namespace CSharpProject.Models
 
         public Article GetArticleContent(int id)
         {
-            var article = ed.Articles.First(m => m.Id == id);
-            return article;
+            return ed.Articles.First(m => m.Id == id);
         }
 
         public Question GetQuestionById(int id)
         {
-            var se = ed.Questions.Where(a => a.Id == id).First();
-            return se;
+            return ed.Questions.Where(a => a.Id == id).First();
         }
 
         public List<Article> SeacrhArticle(string searchCriteria)
@@ -63,8 +59,7 @@ namespace CSharpProject.Models
 
         public List<UserProfile> GetUsers(string username)
         {
-            var query = ed.UserProfiles.Where(x => x.UserName == username);
-            return query.ToList();
+            return ed.UserProfiles.Where(x => x.UserName == username).ToList();
         }
     }
 }
