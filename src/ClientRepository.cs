@@ -27,8 +27,8 @@ namespace CSharpProject.Models
 
         public bool AuthenticateUser(string username, string password)
         {
-            var promotion = ed.UserProfiles.Where(x => x.Email == username && x.Password == password).FirstOrDefault();
-            if (promotion != null)
+            var user = ed.UserProfiles.Where(x => x.Email == username && x.Password == password).FirstOrDefault();
+            if (user != null)
             {
                 return true;
             }
